@@ -90,7 +90,12 @@ namespace NorroBex
                 Globals.colDataSeries.RemoveAll(s => s.ParamId == objLogParam.ParamId);
             }
             clsChartSetup objChartSetup = new clsChartSetup();
-            objChartSetup.WriteDataSeriesToDB(Globals.colDataSeries, Globals.objChartSettings.Id);
+            if (!objChartSetup.WriteDataSeriesToDB(Globals.colDataSeries, Globals.objChartSettings.Id))
+            {
+                Globals.colDataSeries = objChartSetup.ReadDataSeriesFromDB(Globals.objChartSettings.Id);
+                e.NewValue = e.CurrentValue;
+                return;
+            }
             objChartSetup.LoadSeries(chrtLog);
             chrtLog.DataBind();
         }

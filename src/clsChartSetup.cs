@@ -208,19 +208,17 @@ namespace NorroBex
             string strConnectionString = @"Data Source=LogF750.sdf;Persist Security Info=False";
             SqlCeConnection conn = new SqlCeConnection(strConnectionString);
             conn.Open();
-            // The delete and the inserts run without a transaction, so a failure part way leaves
-            // the set partly rebuilt.
-            SqlCeCommand cmdDelData = new SqlCeCommand("DELETE FROM DataSeries  WHERE [Id] = @Id", conn);
+            SqlCeTransaction tran = conn.BeginTransaction();
+            SqlCeCommand cmdDelData = new SqlCeCommand("DELETE FROM DataSeries  WHERE [Id] = @Id", conn, tran);
             cmdDelData.Parameters.AddWithValue("@Id", sSeriesId ?? string.Empty);
             cmdDelData.ExecuteNonQuery();
             foreach (clsDataSeries objDataSeries in colDataSeries)
             {
-                // A failed insert is swallowed and the loop goes on with the next item, so the
-                // returned true does not mean every row was stored.
+                // A failed insert rolls the delete and the earlier inserts back, and false is returned.
                 try
                 {
                     SqlCeCommand cmdGetData = new SqlCeCommand("INSERT INTO DataSeries ([Id], ParamId, Color, LegendText, ChartType,Secondary) " +
-                            "VALUES(@Id, @ParamId, @Color, @LegendText, @ChartType, @Secondary)", conn);
+                            "VALUES(@Id, @ParamId, @Color, @LegendText, @ChartType, @Secondary)", conn, tran);
                     cmdGetData.Parameters.AddWithValue("@Id", objDataSeries.Id ?? string.Empty);
                     cmdGetData.Parameters.AddWithValue("@ParamId", objDataSeries.ParamId ?? string.Empty);
                     cmdGetData.Parameters.AddWithValue("@Color", objDataSeries.Color ?? string.Empty);
@@ -230,8 +228,13 @@ namespace NorroBex
                     cmdGetData.ExecuteNonQuery();
                 }
                 catch (Exception)
-                {}
+                {
+                    tran.Rollback();
+                    conn.Close();
+                    return false;
+                }
             }
+            tran.Commit();
             conn.Close();   
             return true;
         }
@@ -320,7 +323,7 @@ namespace NorroBex
 
         /// <summary>
         /// Delete-then-insert acts as an upsert keyed on Id; since the insert rethrows, an insert
-        /// failure leaves the old row deleted and closes no connection.
+        /// failure leaves the old row deleted.
         /// </summary>
         public bool WriteChartSettingsToDB(clsChartSettings objChartSettings)
         {
@@ -342,6 +345,7 @@ namespace NorroBex
             }
             catch (Exception)
             {
+                conn.Close();
                 throw;
             }
 
@@ -350,8 +354,7 @@ namespace NorroBex
         }
 
         /// <summary>
-        /// Returns a list of the rows matching both keys; LegendText is filled from the ParamId
-        /// column here, not from LegendText.
+        /// Returns a list of the rows matching both keys.
         /// </summary>
         public List<clsDataSeries> ReadOneDataSerieFromDB(string sId, string sParamId)
         {
@@ -369,7 +372,7 @@ namespace NorroBex
                 clsDataSeries objDataSeries = new clsDataSeries();
                 objDataSeries.Id = reader["Id"].ToString();
                 objDataSeries.ParamId = reader["ParamId"].ToString();
-                objDataSeries.LegendText = reader["ParamId"].ToString();
+                objDataSeries.LegendText = reader["LegendText"].ToString();
                 objDataSeries.ChartType = reader["ChartType"].ToString();
                 objDataSeries.Color = reader["Color"].ToString();
                 objDataSeries.Secondary = reader["Secondary"].ToString();

@@ -23,6 +23,31 @@ namespace System.Data.SqlServerCe
         {
             conn.Close();
         }
+
+        public SqlCeTransaction BeginTransaction()
+        {
+            return new SqlCeTransaction(conn.BeginTransaction());
+        }
+    }
+
+    public class SqlCeTransaction
+    {
+        internal SqliteTransaction tran;
+
+        internal SqlCeTransaction(SqliteTransaction tran)
+        {
+            this.tran = tran;
+        }
+
+        public void Commit()
+        {
+            tran.Commit();
+        }
+
+        public void Rollback()
+        {
+            tran.Rollback();
+        }
     }
 
     public class SqlCeCommand
@@ -32,6 +57,11 @@ namespace System.Data.SqlServerCe
         public SqlCeCommand(string strCommandText, SqlCeConnection conn)
         {
             cmd = new SqliteCommand(strCommandText, conn.conn);
+        }
+
+        public SqlCeCommand(string strCommandText, SqlCeConnection conn, SqlCeTransaction tran)
+        {
+            cmd = new SqliteCommand(strCommandText, conn.conn, tran.tran);
         }
 
         public SqliteParameterCollection Parameters

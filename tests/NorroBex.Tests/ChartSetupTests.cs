@@ -55,13 +55,15 @@ namespace NorroBex.Tests
         }
 
         [Fact]
-        public void WriteDataSeriesReplacesOneIdsSetAndSwallowsARepeatedPair()
+        public void WriteDataSeriesReplacesOneIdsSetAndKeepsItWhenAnInsertFails()
         {
             clsChartSetup objChartSetup = new clsChartSetup();
             objChartSetup.WriteDataSeriesToDB(new[] { Serie("A", "BT1", "1", "0"), Serie("A", "BT2", "2", "0"), Serie("B", "BT1", "3", "0") }.ToList(), "A");
 
-            Assert.True(objChartSetup.WriteDataSeriesToDB(new[] { Serie("A", "BT3", "4", "0"), Serie("A", "BT3", "5", "1") }.ToList(), "A"));
+            Assert.False(objChartSetup.WriteDataSeriesToDB(new[] { Serie("A", "BT3", "4", "0"), Serie("A", "BT3", "5", "1") }.ToList(), "A"));
+            Assert.Equal(new[] { "BT1", "BT2" }, objChartSetup.ReadDataSeriesFromDB("A").Select(s => s.ParamId));
 
+            Assert.True(objChartSetup.WriteDataSeriesToDB(new[] { Serie("A", "BT3", "4", "0") }.ToList(), "A"));
             clsChartSetup.clsDataSeries objA = objChartSetup.ReadDataSeriesFromDB("A").Single();
             Assert.Equal(new[] { "BT3", "4" }, new[] { objA.ParamId, objA.Color });
             Assert.Equal("3", objChartSetup.ReadDataSeriesFromDB("B").Single().Color);
@@ -89,7 +91,7 @@ namespace NorroBex.Tests
             Assert.Null(objNone.Color);
             Assert.Equal("BT1 text", objChartSetup.ReadOneDataSeriesFromDB("A", "BT1").LegendText);
             Assert.Empty(objChartSetup.ReadOneDataSerieFromDB("A", "BT2"));
-            Assert.Equal("BT1", objChartSetup.ReadOneDataSerieFromDB("A", "BT1").Single().LegendText);
+            Assert.Equal("BT1 text", objChartSetup.ReadOneDataSerieFromDB("A", "BT1").Single().LegendText);
             Assert.Null(objChartSetup.ReadOneLogParamFromDB("Date").Name);
             Assert.Equal("BT1 Ute", objChartSetup.ReadOneLogParamFromDB("BT1").Name);
         }

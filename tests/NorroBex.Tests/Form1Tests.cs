@@ -111,6 +111,12 @@ namespace NorroBex.Tests
             Assert.False(clbLogParameters.GetItemChecked(IndexOf("BT1")));
             Assert.Single(objChartSetup.ReadDataSeriesFromDB("K"));
 
+            Globals.colDataSeries.Add(Globals.colDataSeries[0]);
+            AnswerDialog(frmMain, "OK");
+            clbLogParameters.SetItemChecked(IndexOf("BT1"), true);
+            Assert.False(clbLogParameters.GetItemChecked(IndexOf("BT1")));
+            Assert.Single(objChartSetup.ReadDataSeriesFromDB("K"));
+
             clbLogParameters.SetItemChecked(IndexOf("BT2"), false);
             Assert.Empty(objChartSetup.ReadDataSeriesFromDB("K"));
             Assert.Empty(chrtLog.Series);

@@ -1,5 +1,4 @@
 using System;
-using System.Security.Cryptography;
 using System.Windows.Forms;
 
 // típusok a logfájl tartalmának a tárolására

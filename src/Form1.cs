@@ -123,8 +123,8 @@ namespace NorroBex
 
         private void MoveDays(int iDays)
         {
-            Globals.dblStartDate = Globals.dblStartDate.AddDays(iDays);
-            Globals.dblEndDate = Globals.dblEndDate.AddDays(iDays);
+            Globals.dtmStartDate = Globals.dtmStartDate.AddDays(iDays);
+            Globals.dtmEndDate = Globals.dtmEndDate.AddDays(iDays);
             clsF750_v1096Ctrl.ShowDateRange(chrtLog);
         }
     }

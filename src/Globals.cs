@@ -16,11 +16,11 @@ namespace NorroBex
         private static int _iImportedRows;
         private static int _iTotalCountRows;
         /// <summary>
-        /// Despite the dbl prefix these hold DateTime values bounding the chosen date range; they
-        /// start as DateTime.MinValue until set.
+        /// These hold DateTime values bounding the chosen date range; they start as
+        /// DateTime.MinValue until set.
         /// </summary>
-        public static DateTime dblStartDate;
-        public static DateTime dblEndDate;
+        public static DateTime dtmStartDate;
+        public static DateTime dtmEndDate;
         #endregion
 
         #region PrivateVars

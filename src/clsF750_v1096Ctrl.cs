@@ -87,8 +87,8 @@ namespace NorroBex
 
             if (colRows.Count > 0)
             {
-                Globals.dblStartDate = colRows[0].Date.Date;
-                Globals.dblEndDate = Globals.dblStartDate.AddDays(1);
+                Globals.dtmStartDate = colRows[0].Date.Date;
+                Globals.dtmEndDate = Globals.dtmStartDate.AddDays(1);
                 ShowDateRange(m_Chart);
             }
             m_Chart.DataSource = colRows;
@@ -96,12 +96,12 @@ namespace NorroBex
         }
 
         /// <summary>
-        /// Sets the chart's X axis to Globals.dblStartDate - dblEndDate.
+        /// Sets the chart's X axis to Globals.dtmStartDate - dtmEndDate.
         /// </summary>
         public static void ShowDateRange(Chart chrtX)
         {
-            chrtX.ChartAreas[0].AxisX.Minimum = Globals.dblStartDate.ToOADate();
-            chrtX.ChartAreas[0].AxisX.Maximum = Globals.dblEndDate.ToOADate();
+            chrtX.ChartAreas[0].AxisX.Minimum = Globals.dtmStartDate.ToOADate();
+            chrtX.ChartAreas[0].AxisX.Maximum = Globals.dtmEndDate.ToOADate();
             chrtX.Invalidate();
         }
     }

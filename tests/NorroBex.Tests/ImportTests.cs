@@ -41,8 +41,8 @@ namespace NorroBex.Tests
             Assert.Equal(new[] { -5.2, -2.0 }, chrtLog.Series[0].Points.Select(p => p.YValues[0]));
             Assert.Equal(new[] { 35.0, 33.0 }, chrtLog.Series[1].Points.Select(p => p.YValues[0]));
             Assert.Equal(new DateTime(2026, 3, 1, 6, 0, 0).ToOADate(), chrtLog.Series[0].Points[0].XValue);
-            Assert.Equal(new DateTime(2026, 3, 1), Globals.dblStartDate);
-            Assert.Equal(new DateTime(2026, 3, 2), Globals.dblEndDate);
+            Assert.Equal(new DateTime(2026, 3, 1), Globals.dtmStartDate);
+            Assert.Equal(new DateTime(2026, 3, 2), Globals.dtmEndDate);
             Assert.Equal(new DateTime(2026, 3, 1).ToOADate(), chrtLog.ChartAreas[0].AxisX.Minimum);
             Assert.Equal(new DateTime(2026, 3, 2).ToOADate(), chrtLog.ChartAreas[0].AxisX.Maximum);
         }
@@ -57,12 +57,12 @@ namespace NorroBex.Tests
             Find<Button>(frmMain, "btnPrevDay").Enabled = true;
 
             btnNextDay.PerformClick();
-            Assert.Equal(new DateTime(2026, 3, 2), Globals.dblStartDate);
+            Assert.Equal(new DateTime(2026, 3, 2), Globals.dtmStartDate);
             Assert.Equal(new DateTime(2026, 3, 3).ToOADate(), objAxisX.Maximum);
 
             Find<Button>(frmMain, "btnPrevDay").PerformClick();
             Assert.Equal(new DateTime(2026, 3, 1).ToOADate(), objAxisX.Minimum);
-            Assert.Equal(new DateTime(2026, 3, 2), Globals.dblEndDate);
+            Assert.Equal(new DateTime(2026, 3, 2), Globals.dtmEndDate);
         }
 
         [Fact]

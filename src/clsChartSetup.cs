@@ -389,8 +389,7 @@ namespace NorroBex
         /// </summary>
         public Chart LoadSeries(Chart chrtX)
         {
-            List<clsDataSeries> colDataSeries = new List<clsDataSeries>();
-            colDataSeries = Globals.colDataSeries;
+            List<clsDataSeries> colDataSeries = Globals.colDataSeries;
             // Clearing first keeps repeated loads from stacking duplicate series.
             chrtX.Series.Clear();
             foreach(clsDataSeries objDataSeries in colDataSeries )
